@@ -30,12 +30,12 @@ namespace PMP_Exam_Mentor.Droid
                     // Unlisted sizes fall back to the standard banner.
                     adView.AdSize = customAd.Size switch
                     {
-                        AdBanner.Sizes.Banner => AdSize.Banner,
+                        AdBanner.Sizes.StandardBanner => AdSize.Banner,
                         AdBanner.Sizes.LargeBanner => AdSize.LargeBanner,
                         AdBanner.Sizes.MediumRectangle => AdSize.MediumRectangle,
                         AdBanner.Sizes.FullBanner => AdSize.FullBanner,
                         AdBanner.Sizes.Leaderboard => AdSize.Leaderboard,
-                        AdBanner.Sizes.SmartBanner => AdSize.SmartBanner,
+                        AdBanner.Sizes.SmartBannerPortrait => AdSize.SmartBanner,
                         _ => AdSize.Banner,
                     };
                     adView.AdUnitId = "ADMOB_BANNER_AD_UNIT_ID";

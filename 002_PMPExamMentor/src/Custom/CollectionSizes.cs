@@ -10,6 +10,8 @@ namespace PMP_Exam_Mentor.Custom
     public static class CollectionSizes
     {
         public static int TaskCollectionSize { get; private set; }
+        public static int PrincipleCollectionSize { get; private set; }
+        public static int DomainCollectionSize { get; private set; }
         public static int FrameworkCollectionSize { get; private set; }
         public static int ProcessCollectionSize { get; private set; }
         public static int TermCollectionSize { get; private set; }
@@ -33,6 +35,8 @@ namespace PMP_Exam_Mentor.Custom
             {
                 // Not first app launch but Shared Preferences do not contain the Collection sizes. Due to timeouts, it is better to save them to shared preferences then read from sp
                 Preferences.Set("TaskCollectionSize", new Models.TaskCollection().Count);
+                Preferences.Set("PrincipleCollectionSize", new Models.PrincipleCollection().Count);
+                Preferences.Set("DomainCollectionSize", new Models.DomainCollection().Count);
                 Preferences.Set("FrameworkCollectionSize", new Models.FrameworkCollection().Count);
                 Preferences.Set("ProcessCollectionSize", new Models.ProcessCollection().Count);
                 Preferences.Set("TermCollectionSize", new Models.TermCollection().Count);
@@ -48,6 +52,8 @@ namespace PMP_Exam_Mentor.Custom
             // Defaults are used only when a key is absent; after the block above every key has
             // been written.
             TaskCollectionSize = Preferences.Get("TaskCollectionSize", 35);
+            PrincipleCollectionSize = Preferences.Get("PrincipleCollectionSize", 12);
+            DomainCollectionSize = Preferences.Get("DomainCollectionSize", 8);
             FrameworkCollectionSize = Preferences.Get("FrameworkCollectionSize", 81);
             ProcessCollectionSize = Preferences.Get("ProcessCollectionSize", 49);
             FormulaCollectionSize = Preferences.Get("FormulaCollectionSize", 64);

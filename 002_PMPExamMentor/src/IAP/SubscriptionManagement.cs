@@ -19,7 +19,7 @@ namespace PMP_Exam_Mentor.IAP
 
         public static SubscriptionManagement Instance
         {
-            get { lock (locker) { return null; } }
+            get { lock (locker) { return instance ??= new SubscriptionManagement(); } }
         }
 
         public List<InAppBillingProduct> SubscriptionItems { get; private set; }
@@ -120,7 +120,32 @@ namespace PMP_Exam_Mentor.IAP
         {
             InAppBillingPurchase inAppBillingPurchase = null;
             Exception inAppBillingPurchaseException = null;
-            await Task.Delay(0);
+
+            var billing = await GetInAppBilling();
+            if (billing != null)
+            {
+                try
+                {
+                    if (subscription == Subscription.Purchase)
+                    {
+                        inAppBillingPurchase = await billing.PurchaseAsync(productId, ItemType.Subscription);
+                    }
+                    else if (subscription == Subscription.Restore)
+                    {
+                        // Of several subscriptions the highest tier is restored.
+                        var purchases = (await billing.GetPurchasesAsync(ItemType.Subscription)).ToList();
+                        inAppBillingPurchase = purchases.Count > 1 ? GetHighestInAppBillingPurchase(purchases) : purchases.FirstOrDefault();
+                    }
+                }
+                catch (Exception exception)
+                {
+                    inAppBillingPurchaseException = exception;
+                }
+                finally
+                {
+                    await billing.DisconnectAsync();
+                }
+            }
 
             return (inAppBillingPurchase, inAppBillingPurchaseException);
         }
@@ -261,6 +286,7 @@ namespace PMP_Exam_Mentor.IAP
         #region Private Variables
 
         private static readonly object locker = new object();
+        private static SubscriptionManagement instance;
 
         #endregion Private Variables
     }

@@ -26,7 +26,7 @@ namespace PMP_Exam_Mentor.Models
             string entityImage,
             string entityTitle,
             string entityDescription,
-            long entityDetailCount
+            long entityDetailCount = 0
         )
         {
             this.EntityType = entityType;

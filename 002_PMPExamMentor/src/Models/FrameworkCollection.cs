@@ -1,4 +1,3 @@
-using PMP_Exam_Mentor.Interface;
 using System;
 using System.Collections.Generic;
 using SQLite;

@@ -16,6 +16,15 @@ namespace PMP_Exam_Mentor.Models
             FillList(grade);
         }
 
+        /// <summary>
+        /// Keeps the bank's questions of the grade, or all of them for a null grade.
+        /// </summary>
+        private void FillList(string grade)
+        {
+            var bank = BronzeQuestions().Concat(SilverQuestions()).Concat(GoldQuestions());
+            AddRange(grade == null ? bank : bank.Where(question => question.Grade == grade));
+        }
+
         public List<QuestionItem> GetAllQuestionsOfEntity(string entityType)
         {
             switch (entityType)

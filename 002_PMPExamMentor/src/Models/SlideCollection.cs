@@ -11,6 +11,15 @@ namespace PMP_Exam_Mentor.Models
 			FillList(entityType, processID);
 		}
 
+		/// <summary>
+		/// Keeps the slides of one course: its overview slides for an Overview, the others for a
+		/// Tutorial.
+		/// </summary>
+		void FillList(string entityType, string processID)
+		{
+			AddRange(AllSlides().Where(slide => slide.ProcessID == processID && (slide.IsOverview == "Yes") == (entityType == "Overview")));
+		}
+
 		public List<SlideItem> Sorted()
 		{
             // Returns a new sorted list; this collection's own order is left unchanged. Equal keys

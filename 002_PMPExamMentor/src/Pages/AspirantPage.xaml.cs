@@ -42,11 +42,11 @@ namespace PMP_Exam_Mentor.Pages
                         if (Device.Idiom == TargetIdiom.Phone)
                         {
                             if (color.Equals(Resource["TaskColor"])) { _page = new ListPage(nameof(Task)); }
-                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListPage(nameof(Principle)); }
-                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListPage(nameof(Domain)); }
-                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListPage(nameof(Formula)); }
-                            else if (color.Equals(Resource["TipColor"])) { _page = new ListPage(nameof(Tip)); }
-                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListPage(nameof(Glossary)); }
+                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListPage("Principle"); }
+                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListPage("Domain"); }
+                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListPage("Formula"); }
+                            else if (color.Equals(Resource["TipColor"])) { _page = new ListPage("Tip"); }
+                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListPage("Glossary"); }
                             else if (color.Equals(Resource["FlashCardColor"])) { _page = new FlashCardPage(); }
                             else if (color.Equals(Resource["CheatSheetColor"])) { _page = new ListPage("Cheat Sheet"); }
                             else if (color.Equals(Resource["SimulatorColor"])) { _page = new SimulatorPage(); }
@@ -63,11 +63,11 @@ namespace PMP_Exam_Mentor.Pages
                         else
                         {
                             if (color.Equals(Resource["TaskColor"])) { _page = new ListDetailPage(nameof(Task)); }
-                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListDetailPage(nameof(Principle)); }
-                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListDetailPage(nameof(Domain)); }
-                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListDetailPage(nameof(Formula)); }
-                            else if (color.Equals(Resource["TipColor"])) { _page = new ListDetailPage(nameof(Tip)); }
-                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListDetailPage(nameof(Glossary)); }
+                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListDetailPage("Principle"); }
+                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListDetailPage("Domain"); }
+                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListDetailPage("Formula"); }
+                            else if (color.Equals(Resource["TipColor"])) { _page = new ListDetailPage("Tip"); }
+                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListDetailPage("Glossary"); }
                             else if (color.Equals(Resource["FlashCardColor"])) { _page = new FlashCardPage(); }
                             else if (color.Equals(Resource["CheatSheetColor"])) { _page = new ListDetailPage("Cheat Sheet"); }
                             else if (color.Equals(Resource["SimulatorColor"])) { _page = new SimulatorPage(); }

@@ -28,7 +28,7 @@ namespace PMP_Exam_Mentor.Pages
         public EntityItem EntityItem { get; private set; }
         public bool PopupPage { get; private set; }
 
-        public DetailPage(string listPageTitle, EntityItem entityItem, bool popupPage)
+        public DetailPage(string listPageTitle, EntityItem entityItem, bool popupPage = false)
         {
             InitializeComponent();
 

@@ -23,6 +23,21 @@ namespace PMP_Exam_Mentor.Pages
     {
         readonly List<EntityCollection> unfilteredListCollection = new List<EntityCollection>();
 
+        public ListPage(string title)
+        {
+            InitializeComponent();
+            Title = title;
+
+            // Each toolbar action belongs to one list: the PDU export and new cycle to Progress,
+            // clearing the results to Result.
+            var ownToolbarItems = title == "Progress" ? new[] { "Export PDUs", "New Cycle" } : title == "Result" ? new[] { "Clear All" } : new string[0];
+            foreach (var toolbarItem in ToolbarItems.Where(item => !ownToolbarItems.Contains(item.Text)).ToList())
+                ToolbarItems.Remove(toolbarItem);
+
+            PopulateList();
+            unfilteredListCollection.AddRange(listView.ItemsSource as List<EntityCollection>);
+        }
+
         async void Export_Clicked(object sender, EventArgs e)
         {
             // The report is signed with the stored name and email. Both must exist before an

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using PMP_Exam_Mentor.Services;
 using System.Diagnostics;
 
 namespace PMP_Exam_Mentor.Pages
@@ -10,17 +9,8 @@ namespace PMP_Exam_Mentor.Pages
     [Xamarin.Forms.Xaml.XamlFilePath("Pages/PracticePage.xaml")]
     public partial class PracticePage : ContentPage
     {
-        public PracticePage()
-        {
-            InitializeComponent();
-
-            this.Title = PMPResource.Practice;
-#if APP_CENTER
-            var properties = new Dictionary<string, string> { { "Visited Page", "Practice" }};
-
-            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("NavigatedTo", properties);
-#endif
-        }
+        Grid mainLayout;
+        ActivityIndicator activityIndicator;
 
         private void InitializeComponent()
         {
@@ -119,96 +109,6 @@ namespace PMP_Exam_Mentor.Pages
                 Text = subtitle,
                 Style = (Style)Resources["TileSubtitleStyle"]
             }, column, row + 2);
-        }
-
-        void Tile_Clicked(System.Object sender, System.EventArgs e)
-        {
-            var button = (Button)sender;
-            if (button == null)
-                return;
-
-            string pageTitle = "";
-            Page forwardPage = null;
-            bool isStudyAids = false;
-
-            switch (button.StyleId)
-            {
-                case "6":
-                    pageTitle = "Framework";
-                    forwardPage = new QuestionPage(6);
-                    break;
-                case "7":
-                    pageTitle = "Process";
-                    forwardPage = new QuestionPage(7);
-                    break;
-                case "8":
-                    pageTitle = "Task";
-                    forwardPage = new QuestionPage(8);
-                    break;
-                case "9":
-                    pageTitle = "Glossary";
-                    forwardPage = new GlossaryPage();
-                    isStudyAids = true;
-                    break;
-                case "10":
-                    pageTitle = "Formula";
-                    forwardPage = new FormulaPage();
-                    isStudyAids = true;
-                    break;
-                case "11":
-                    pageTitle = "Tip";
-                    forwardPage = new TipPage();
-                    isStudyAids = true;
-                    break;
-                case "12":
-                    pageTitle = "FlashCard";
-                    forwardPage = new FlashCardPage();
-                    isStudyAids = true;
-                    break;
-                case "13":
-                    pageTitle = "CheatSheet";
-                    forwardPage = new CheatSheetPage();
-                    isStudyAids = true;
-                    break;
-                case "14":
-                    pageTitle = "Simulator";
-                    forwardPage = new QuestionPage(null, existingQuestionSetName: PMPResource.Simulator);
-                    break;
-                case "15":
-                    pageTitle = "Analytics";
-                    forwardPage = new AnalyticsPage();
-                    break;
-                default:
-                    break;
-            }
-
-#if APP_CENTER
-            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("PageTapped",
-                        new Dictionary<string, string> { { "CurrentPage", "Practice Page" },
-                                                         { "Tapped", pageTitle } });
-#endif
-
-            if (isStudyAids)
-                ContentShownEvent(pageTitle);
-
-            if (forwardPage != null)
-                Navigation.PushModalAsync(new NavigationPage(forwardPage)
-                { BarTextColor = (Color)Application.Current.Resources["PrimaryBackColor"] });
-        }
-
-        void ContentShownEvent (string contentName)
-        {
-            var properties = new Dictionary<string, string> { { "Content Name", contentName }};
-
-#if APP_CENTER
-            Microsoft.AppCenter.Analytics.Analytics.TrackEvent("Content Shown", properties);
-#endif
-
-            Debug.WriteLine(string.Format("Event: 'Content Show' Value: '{0}'", contentName));
-        }
-
-        private void Grid_SizeChanged(object sender, EventArgs e)
-        {
         }
     }
 }

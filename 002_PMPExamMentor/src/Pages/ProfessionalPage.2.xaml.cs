@@ -5,6 +5,10 @@ namespace PMP_Exam_Mentor.Pages
 
 	public partial class ProfessionalPage : ContentPage
 	{
+		Grid mainLayout;
+		ActivityIndicator activityIndicator;
+		Label xOverview, xTutorial, xExercise, xAssessment;
+
 		/// <summary>
 		/// Resources must be assigned before any tile is created, because tiles look up TileStyle
 		/// and the title styles through FindStaticResource.

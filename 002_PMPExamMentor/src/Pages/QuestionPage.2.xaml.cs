@@ -4,8 +4,6 @@ using System.Globalization;
 using Plugin.InAppBilling;
 using PMP_Exam_Mentor.Custom;
 using PMP_Exam_Mentor.Models;
-using PMP_Exam_Mentor.Repository;
-using PMP_Exam_Mentor.Utility;
 using Xamarin.Forms;
 
 namespace PMP_Exam_Mentor.Pages

@@ -24,7 +24,7 @@ namespace PMP_Exam_Mentor.Pages
         private bool questionsSubmitted;
         private string analytics;
 
-        public QuestionPage(EntityItem entityItem, string grade)
+        public QuestionPage(EntityItem entityItem, string grade = null)
         {
             InitializeComponent();
             

@@ -6,6 +6,10 @@ namespace PMP_Exam_Mentor.Pages
 {
     public partial class RevisePage : ContentPage
     {
+        Grid mainLayout;
+        ActivityIndicator activityIndicator;
+        Label xOverview, xTutorial, xExercise, xAssessment;
+
         /// <summary>
         /// Builds the tile page in code, four counters on top, then five tiles.
         /// </summary>

@@ -44,7 +44,7 @@ namespace PMP_Exam_Mentor.Pages
             // product id.
             var action = inAppBillingProductToProcess.ProductId == "tier_restore"
                 ? Subscription.Restore
-                : Subscription.Subscribe;
+                : Subscription.Purchase;
 
             InAppBillingPurchase inAppBillingPurchase;
             Exception exception;
@@ -93,7 +93,7 @@ namespace PMP_Exam_Mentor.Pages
             // neither, falls through to the generic error.
             if (inAppBillingPurchase != null && exception == null)
             {
-                if (action == Subscription.Subscribe)
+                if (action == Subscription.Purchase)
                 {
                     await DisplayAlert("Subscription Purchased", $"You have subscribed to the {subscriptionItemInCache.Product.Description}.", "OK");
                 }

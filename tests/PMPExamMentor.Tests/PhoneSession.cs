@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+
+namespace PMPExamMentor.Tests
+{
+    /// <summary>
+    /// The phone stand-in run as its own process, as the README's start command runs it: commands on
+    /// its standard input, screens from its standard output. Its data folder is new unless given.
+    /// </summary>
+    public sealed class PhoneSession : IDisposable
+    {
+        readonly Process process;
+        readonly BlockingCollection<string> lines = new BlockingCollection<string>();
+
+        public string Data { get; }
+
+        public PhoneSession(string data = null, string idiom = "Phone", string rooted = null)
+        {
+            Data = data ?? Directory.CreateTempSubdirectory("phone").FullName;
+            var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Phone.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                StandardOutputEncoding = Encoding.UTF8,
+            };
+            start.Environment["PHONE_DATA"] = Data;
+            start.Environment["PHONE_IDIOM"] = idiom;
+            if (rooted != null)
+                start.Environment["PHONE_ROOTED"] = rooted;
+            process = Process.Start(start);
+            process.OutputDataReceived += (sender, e) =>
+            {
+                if (e.Data == null)
+                    lines.CompleteAdding();
+                else
+                    lines.Add(e.Data);
+            };
+            process.ErrorDataReceived += (sender, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+        }
+
+        /// <summary>
+        /// Sends one command and returns what the phone printed for it, up to its screen's end.
+        /// </summary>
+        public string Send(string command)
+        {
+            process.StandardInput.WriteLine(command);
+            var output = new StringBuilder();
+            string line;
+            while (lines.TryTake(out line, TimeSpan.FromSeconds(90)) && line != "> " + command)
+                output.AppendLine(line);
+            while (lines.TryTake(out line, TimeSpan.FromMilliseconds(700)))
+                output.AppendLine(line);
+            return output.ToString();
+        }
+
+        /// <summary>
+        /// Sends the commands, ends the input and returns all the phone printed.
+        /// </summary>
+        public string Finish(params string[] commands)
+        {
+            foreach (var command in commands)
+                process.StandardInput.WriteLine(command);
+            process.StandardInput.Close();
+            var output = new StringBuilder();
+            while (lines.TryTake(out var line, TimeSpan.FromSeconds(120)))
+                output.AppendLine(line);
+            process.WaitForExit(30000);
+            return output.ToString();
+        }
+
+        /// <summary>
+        /// One launch of the app: the commands, then the app is put to sleep.
+        /// </summary>
+        public static string Run(string data, params string[] commands)
+        {
+            using var phone = new PhoneSession(data);
+            return phone.Finish(commands);
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited)
+                process.Kill(true);
+            process.Dispose();
+        }
+    }
+}
