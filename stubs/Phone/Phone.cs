@@ -170,7 +170,7 @@ namespace Phone
         /// </summary>
         void Settle()
         {
-            var deadline = DateTime.Now.AddSeconds(60);
+            var deadline = DateTime.Now.AddSeconds(30);
             int quiet = 0;
             while (quiet < 3 && DateTime.Now < deadline)
             {
@@ -182,6 +182,9 @@ namespace Phone
 
         string Act(string verb, string argument)
         {
+            // An open dialog is modal: it takes only its answer or the back button.
+            if (dialogs.Any() && verb != "answer" && verb != "back")
+                return "?? answer the dialog first";
             switch (verb)
             {
                 case "tap":

@@ -139,9 +139,13 @@ namespace Xamarin.Essentials
         }
     }
 
-    public class ShareTextRequest
+    public class ShareRequestBase
     {
         public string Title { get; set; }
+    }
+
+    public class ShareTextRequest : ShareRequestBase
+    {
         public string Text { get; set; }
     }
 

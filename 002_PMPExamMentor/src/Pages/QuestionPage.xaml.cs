@@ -225,7 +225,7 @@ namespace PMP_Exam_Mentor.Pages
 
             Analytics.TrackEvent(analytics, new Dictionary<string, string>
             {
-                {"Action", "Previous"}
+                {"Action", "Next"}
             });
         }
 
@@ -279,7 +279,7 @@ namespace PMP_Exam_Mentor.Pages
                 // With 7 right and 3 wrong, 3 right remain.
                 while (correctQuestions.Count > incorrectQuestions.Count)
                 {
-                    var randomIndex = random.Next(0, incorrectQuestions.Count);
+                    var randomIndex = random.Next(0, correctQuestions.Count);
 
                     correctQuestions.RemoveAt(randomIndex);
                 }
