@@ -72,7 +72,7 @@ namespace Phone
             page.SendAppearing();
             if (page is FlyoutPage flyoutPage)
             {
-                if (IsSplit(flyoutPage))
+                if (Screen.IsSplit(flyoutPage))
                     Appear(flyoutPage.Flyout);
                 Appear(flyoutPage.Detail);
             }
@@ -87,9 +87,6 @@ namespace Phone
                 Disappear(flyoutPage.Detail);
             }
         }
-
-        static bool IsSplit(FlyoutPage page) => page.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Split
-            || page.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Default && Device.Idiom == TargetIdiom.Tablet;
 
         /// <summary>
         /// What a renderer does when it takes an element: the element is enabled for the platform,

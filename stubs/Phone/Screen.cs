@@ -79,24 +79,23 @@ namespace Phone
 
         void ShowPage(Page page, bool withTitle)
         {
-            if (page is FlyoutPage flyoutPage)
-            {
-                var split = flyoutPage.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Split
-                    || flyoutPage.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Default && Device.Idiom == TargetIdiom.Tablet;
-                if (flyoutPage.IsPresented || split)
-                {
-                    Line("-- menu --");
-                    ShowPage(flyoutPage.Flyout, false);
-                    if (!split)
-                        return;
-                    Line("-- detail --");
-                }
-                ShowPage(flyoutPage.Detail, withTitle);
-                return;
-            }
             if (page is NavigationPage navigationPage)
             {
                 ShowPage(navigationPage.CurrentPage, withTitle);
+                return;
+            }
+            // A popover flyout (the app's menu) covers its detail while it is presented.
+            if (page is FlyoutPage popover && !IsSplit(popover))
+            {
+                if (popover.IsPresented)
+                {
+                    Line("-- menu --");
+                    ShowPage(popover.Flyout, false);
+                }
+                else
+                {
+                    ShowPage(popover.Detail, withTitle);
+                }
                 return;
             }
             if (withTitle)
@@ -104,20 +103,34 @@ namespace Phone
                 Line($"== {page.Title} ==");
                 var items = ToolbarItems(page).ToList();
                 if (items.Any())
-                    Line("toolbar: " + string.Join("  ", items.Select(item => $"[{Add(item.Text, null, () => ((IMenuItemController)item).Activate()).Number}] {item.Text}")));
+                    Line("toolbar: " + string.Join("  ", items.Select(item => Name(item.Text, item.IconImageSource)).Zip(items, (name, item) =>
+                        $"[{Add(name, null, () => ((IMenuItemController)item).Activate()).Number}] {name}")));
             }
-            if (page is TabbedPage tabbedPage)
+            switch (page)
             {
-                Line("tabs: " + string.Join("  ", tabbedPage.Children.Select(child =>
-                    $"[{Add(child.Title, null, () => tabbedPage.CurrentPage = child).Number}] {child.Title}{(child == tabbedPage.CurrentPage ? "*" : "")}")));
-                if (tabbedPage.CurrentPage != null)
-                    ShowPage(tabbedPage.CurrentPage, false);
-            }
-            else if (page is ContentPage contentPage)
-            {
-                ShowView(contentPage.Content);
+                case FlyoutPage flyoutPage:
+                    Line("-- menu --");
+                    ShowPage(flyoutPage.Flyout, false);
+                    Line("-- detail --");
+                    ShowPage(flyoutPage.Detail, false);
+                    break;
+                case TabbedPage tabbedPage:
+                    Line("tabs: " + string.Join("  ", tabbedPage.Children.Select(child =>
+                        $"[{Add(child.Title, null, () => tabbedPage.CurrentPage = child).Number}] {child.Title}{(child == tabbedPage.CurrentPage ? "*" : "")}")));
+                    if (tabbedPage.CurrentPage != null)
+                        ShowPage(tabbedPage.CurrentPage, false);
+                    break;
+                case ContentPage contentPage:
+                    ShowView(contentPage.Content);
+                    break;
             }
         }
+
+        public static bool IsSplit(FlyoutPage page) => page.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Split
+            || page.FlyoutLayoutBehavior == FlyoutLayoutBehavior.Default && Device.Idiom == TargetIdiom.Tablet;
+
+        static string Name(string text, ImageSource image)
+            => !string.IsNullOrEmpty(text) ? text : System.IO.Path.GetFileNameWithoutExtension((image as FileImageSource)?.File ?? "image");
 
         static IEnumerable<ToolbarItem> ToolbarItems(Page page)
         {
@@ -171,7 +184,7 @@ namespace Phone
                         Line($"[{Add(button.Text, button, button.SendClicked, button.Text + "\n" + TileTitle(button)).Number}] {button.Text}");
                     break;
                 case ImageButton imageButton:
-                    var name = System.IO.Path.GetFileNameWithoutExtension((imageButton.Source as FileImageSource)?.File ?? "image");
+                    var name = Name(null, imageButton.Source);
                     Line($"[{Add(name, imageButton, imageButton.SendClicked).Number}] <{name}>");
                     break;
                 case Switch toggle:

@@ -16,6 +16,19 @@ namespace PMPExamMentor.Tests
     {
         readonly Process process;
         readonly BlockingCollection<string> lines = new BlockingCollection<string>();
+        readonly StringBuilder errors = new StringBuilder();
+
+        /// <summary>
+        /// What the app logged to standard error (the App Center stand-in's lines).
+        /// </summary>
+        public string Errors
+        {
+            get
+            {
+                lock (errors)
+                    return errors.ToString();
+            }
+        }
 
         public string Data { get; }
 
@@ -41,7 +54,11 @@ namespace PMPExamMentor.Tests
                 else
                     lines.Add(e.Data);
             };
-            process.ErrorDataReceived += (sender, e) => { };
+            process.ErrorDataReceived += (sender, e) =>
+            {
+                lock (errors)
+                    errors.AppendLine(e.Data);
+            };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
         }
@@ -83,6 +100,28 @@ namespace PMPExamMentor.Tests
         {
             using var phone = new PhoneSession(data);
             return phone.Finish(commands);
+        }
+
+        /// <summary>
+        /// The option letter of the question on the screen, the right one or a wrong one, read from
+        /// the app's own question bank.
+        /// </summary>
+        public static string Option(string screen, bool right)
+        {
+            var question = bank.Value.First(q => screen.Contains(q.Question + "\n") || screen.Contains(q.Question + "\r\n"));
+            return right ? question.Answer : new[] { "A", "B", "C", "D" }.First(letter => letter != question.Answer);
+        }
+
+        static readonly Lazy<PMP_Exam_Mentor.Models.QuestionCollection> bank = new Lazy<PMP_Exam_Mentor.Models.QuestionCollection>(() => new PMP_Exam_Mentor.Models.QuestionCollection());
+
+        /// <summary>
+        /// A value the app keeps in the phone's secure storage.
+        /// </summary>
+        public string Stored(string key)
+        {
+            var file = Path.Combine(Data, "shared_prefs", "secure_storage.json");
+            var values = Newtonsoft.Json.JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(File.ReadAllText(file));
+            return values.TryGetValue(key, out var value) ? value : null;
         }
 
         public void Dispose()
