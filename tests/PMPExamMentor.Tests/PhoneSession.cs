@@ -108,9 +108,15 @@ namespace PMPExamMentor.Tests
         /// </summary>
         public static string Option(string screen, bool right)
         {
-            var question = bank.Value.First(q => screen.Contains(q.Question + "\n") || screen.Contains(q.Question + "\r\n"));
+            var question = Question(screen);
             return right ? question.Answer : new[] { "A", "B", "C", "D" }.First(letter => letter != question.Answer);
         }
+
+        /// <summary>
+        /// The question on the screen, from the app's own question bank.
+        /// </summary>
+        public static PMP_Exam_Mentor.Models.QuestionItem Question(string screen)
+            => bank.Value.First(q => screen.Contains(q.Question + "\n"));
 
         static readonly Lazy<PMP_Exam_Mentor.Models.QuestionCollection> bank = new Lazy<PMP_Exam_Mentor.Models.QuestionCollection>(() => new PMP_Exam_Mentor.Models.QuestionCollection());
 
