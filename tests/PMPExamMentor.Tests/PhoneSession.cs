@@ -71,7 +71,11 @@ namespace PMPExamMentor.Tests
             process.StandardInput.WriteLine(command);
             var output = new StringBuilder();
             string line;
+            // What is left of an earlier screen goes; the reply starts after the command's echo.
             while (lines.TryTake(out line, TimeSpan.FromSeconds(90)) && line != "> " + command)
+            {
+            }
+            if (lines.TryTake(out line, TimeSpan.FromSeconds(90)))
                 output.AppendLine(line);
             while (lines.TryTake(out line, TimeSpan.FromMilliseconds(700)))
                 output.AppendLine(line);
