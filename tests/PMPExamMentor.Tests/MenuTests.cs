@@ -54,6 +54,16 @@ namespace PMPExamMentor.Tests
         }
 
         [Fact]
+        public void TheAppCountsTheMinutesSpentInIt()
+        {
+            using var phone = new PhoneSession();
+            phone.Send("tap OK");
+            phone.Send("wait 61");
+            phone.Send("menu");
+            Assert.Contains("Time Spent in App\n00:01", phone.Send("tap Settings"));
+        }
+
+        [Fact]
         public void TheTermsCanBeAcceptedRejectedOrLeftForLater()
         {
             using var phone = new PhoneSession();

@@ -122,6 +122,8 @@ namespace PMPExamMentor.Tests
 
             var results = phone.Send("tap Result");
             Assert.Matches(new Regex(@"-- Initiating --\n\[\d+\] 25% \| Date: .* \| Correct: 5,  Incorrect: 15"), results);
+            Assert.DoesNotContain("25%", phone.Send("search Planning"));
+            Assert.Contains("25%", phone.Send("search"));
             var replay = phone.Send("tap 25%");
             Assert.Contains("Result : Date:", replay);
             Assert.Contains("1/20\n", replay);

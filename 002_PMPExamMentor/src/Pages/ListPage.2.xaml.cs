@@ -35,7 +35,6 @@ namespace PMP_Exam_Mentor.Pages
                 ToolbarItems.Remove(toolbarItem);
 
             PopulateList();
-            unfilteredListCollection.AddRange(listView.ItemsSource as List<EntityCollection>);
         }
 
         async void Export_Clicked(object sender, EventArgs e)
@@ -430,6 +429,13 @@ namespace PMP_Exam_Mentor.Pages
                     listView.ItemsSource = new ExamCollection(listItems).ListByEntityGroupHeader();
                 else if (Title.Equals("Result"))
                     listView.ItemsSource = new ResultCollection(listItems).ListByEntityGroupHeader();
+
+                // The whole list, not a search's, is what clearing the search brings back.
+                if (listItems == null)
+                {
+                    unfilteredListCollection.Clear();
+                    unfilteredListCollection.AddRange(listView.ItemsSource as List<EntityCollection>);
+                }
             }
             catch (Exception e)
             {
@@ -470,7 +476,7 @@ namespace PMP_Exam_Mentor.Pages
                 if (list.Count > unfilteredListCollection.SelectMany(i => i).ToList().Count)
                 {
                     listView.BeginRefresh();
-                    PopulateList(list);
+                    PopulateList();
                     listView.EndRefresh();
                 }
             }
