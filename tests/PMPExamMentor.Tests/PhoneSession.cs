@@ -75,8 +75,13 @@ namespace PMPExamMentor.Tests
             while (lines.TryTake(out line, TimeSpan.FromSeconds(90)) && line != "> " + command)
             {
             }
-            if (lines.TryTake(out line, TimeSpan.FromSeconds(90)))
+            // What the app printed comes first ([email] …), then the screen, written at once.
+            while (lines.TryTake(out line, TimeSpan.FromSeconds(90)))
+            {
                 output.AppendLine(line);
+                if (line.StartsWith("== ") || line == "-- menu --")
+                    break;
+            }
             while (lines.TryTake(out line, TimeSpan.FromMilliseconds(700)))
                 output.AppendLine(line);
             return output.ToString();

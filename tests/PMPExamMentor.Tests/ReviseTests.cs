@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using PMP_Exam_Mentor.Models;
 using Xunit;
 
 namespace PMPExamMentor.Tests
@@ -126,6 +127,18 @@ namespace PMPExamMentor.Tests
             phone.Send("answer Yes");
             Assert.DoesNotContain("Create WBS", phone.Send("answer Yes"));
             Assert.Null(phone.Stored("Email"));
+        }
+
+        [Fact]
+        public void EveryCourseHasOverviewAndTutorialSlidesAndQuestions()
+        {
+            var bank = new QuestionCollection();
+            foreach (var course in new PDUCollection())
+            {
+                Assert.NotEmpty(new SlideCollection("Overview", course.EntityAbbreviation));
+                Assert.NotEmpty(new SlideCollection("Tutorial", course.EntityAbbreviation));
+                Assert.Contains(bank, question => question.PDUID == course.EntityAbbreviation);
+            }
         }
     }
 }
