@@ -110,7 +110,10 @@ namespace PMPExamMentor.Tests
             var result = phone.Send("answer Yes");
             Assert.Contains("Score = 25%", result);
             Assert.Contains("-- alert: Try Again! --", result);
+            Assert.Matches(new Regex(@"\[\d+\] 20 \| .* \| Answer: [ABCD]\. .* \| Your Answer: Not Answered \| Tap for Explanation"), result);
             phone.Send("answer Ok");
+            Assert.Contains("-- alert: Explanation --", phone.Send("tap Tap for Explanation"));
+            phone.Send("answer OK");
             phone.Send("tap Close");
         }
 
