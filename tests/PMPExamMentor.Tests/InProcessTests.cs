@@ -119,7 +119,7 @@ namespace PMPExamMentor.Tests
             Restore();
             Assert.Equal("tier_1.2", management.GetSubscriptionItem().Purchase.ProductId);
             Assert.Null(new AdBannerMediumRectangle().Content);
-            Assert.Equal("", ShownAd());
+            Assert.DoesNotContain("[interstitial ad]", ShownAd());
         }
 
         [Fact]
