@@ -8,6 +8,7 @@ namespace PMP_Exam_Mentor
     public partial class App : Application
     {
         bool timerRunning = false;
+        bool timerTicking = false;
         public App()
         {
             if (Xamarin.Forms.RootCheck.RootCheck.Current.IsDeviceRooted())
@@ -39,8 +40,9 @@ namespace PMP_Exam_Mentor
             }
 
             // Device.StartTimer repeats only while this returns true, so once OnSleep clears the
-            // flag, the next tick ends the timer.
-            return timerRunning;
+            // flag, the next tick ends the timer, and OnResume starts a new one.
+            timerTicking = timerRunning;
+            return timerTicking;
         }
 
         protected override void OnStart()
@@ -49,6 +51,7 @@ namespace PMP_Exam_Mentor
             Settings.Check();
 
             timerRunning = true;
+            timerTicking = true;
 
             // Triggering the timer every minute to capture time spent in the app.
             Device.StartTimer(TimeSpan.FromMinutes(1), Timer);
@@ -64,6 +67,13 @@ namespace PMP_Exam_Mentor
         {
             // Handle when your app resumes
             timerRunning = true;
+
+            // A timer that ended while the app slept is started again.
+            if (!timerTicking)
+            {
+                timerTicking = true;
+                Device.StartTimer(TimeSpan.FromMinutes(1), Timer);
+            }
         }
     }
 }

@@ -64,6 +64,15 @@ namespace Phone
             Settle();
         }
 
+        /// <summary>
+        /// The app comes back, as when the phone returns to it.
+        /// </summary>
+        public void Resume()
+        {
+            mainThread.Invoke(() => app.SendResume());
+            Settle();
+        }
+
         Page TopPage => app.MainPage.Navigation.ModalStack.LastOrDefault() ?? app.MainPage;
 
         void Appear(Page page)

@@ -86,6 +86,17 @@ namespace PMPExamMentor.Tests
             phone.Run("back");
         }
 
+        [Fact]
+        public void TimeSpentIsCountedAgainAfterTheAppSleptOverAMinute()
+        {
+            phone.Sleep();
+            phone.Run("wait 61");
+            var minutes = int.Parse(SecureStorageCustom.Get("MinutesUsed"));
+            phone.Resume();
+            phone.Run("wait 61");
+            Assert.Equal(minutes + 1, int.Parse(SecureStorageCustom.Get("MinutesUsed")));
+        }
+
         static string ShownAd()
         {
             var output = new StringWriter();

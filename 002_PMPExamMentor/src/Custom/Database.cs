@@ -45,7 +45,8 @@ namespace PMP_Exam_Mentor.Custom
 
         /// <summary>
         /// If creating the tables fails, e.g. on a file that cannot be opened with the key, the
-        /// file is deleted and recreated empty, losing its stored data.
+        /// file is deleted and recreated empty, losing its stored data. A failure on the new file
+        /// is thrown.
         /// </summary>
         private void InitialiseDB(bool createNewDB = false)
         {
@@ -64,8 +65,9 @@ namespace PMP_Exam_Mentor.Custom
                 sqlite.CreateTable<LevelData>();
                 sqlite.CreateTable<PDUPoint>();
             }
-            catch (Exception)
+            catch (Exception) when (!createNewDB)
             {
+                sqlite.Dispose();
                 InitialiseDB(true);
             }
         }
@@ -83,6 +85,7 @@ namespace PMP_Exam_Mentor.Custom
                 var sqlite_1 = new SQLiteConnection(sqliteFilename);
                 var entityItems = sqlite_1.Table<EntityItem>().ToList(); // Migrate shared definitions (users who used a previous app version)
                 var levelData = sqlite_1.Table<LevelData>().ToList();    // Migrate shared preferences (users who used a previous app version) - Shared preferences were replaced with the LevelData
+                sqlite_1.Dispose();
 
                 // Both inserts run before the old file is deleted; if either throws, the old file
                 // stays in place.

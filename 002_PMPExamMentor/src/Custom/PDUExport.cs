@@ -96,7 +96,7 @@ namespace PMP_Exam_Mentor.Custom
                 // The start date is the earlier of the overview and tutorial dates. For example,
                 // overview 2021-03-05 and tutorial 2021-03-02 give 2021-03-02. The completion date
                 // is the assessment date.
-                string dateStarted = pduPoint.Overview < pduPoint.Tutorial ? pduPoint.Overview.ToString("yyyy-MM-dd") : pduPoint.Tutorial.ToString("yyyy-MM-dd");
+                string dateStarted = pduPoint.Overview < pduPoint.Tutorial ? pduPoint.Overview.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : pduPoint.Tutorial.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 string dateEnded = pduPoint.Assessment.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
                 // The stamp covers only the dates, name and e-mail, not the course. Because the IV

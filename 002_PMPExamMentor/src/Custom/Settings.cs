@@ -171,10 +171,11 @@ namespace PMP_Exam_Mentor.Custom
             if (VersionTracking.IsFirstLaunchEver)
                 SecureStorage.RemoveAll();
 
+            var storedPMBOK = SecureStorageCustom.Get("PMBOK");
             if (String.IsNullOrEmpty(SecureStorageCustom.Get("PMBOK")) || SecureStorageCustom.Get("PMBOK") != rd["PMBOK"].ToString())
                 SecureStorageCustom.Set("PMBOK", rd["PMBOK"].ToString());
 
-            if (String.IsNullOrEmpty(SecureStorageCustom.Get("MinutesUsed")) || SecureStorageCustom.Get("PMBOK") != rd["PMBOK"].ToString())
+            if (String.IsNullOrEmpty(SecureStorageCustom.Get("MinutesUsed")) || storedPMBOK != rd["PMBOK"].ToString())
                 SecureStorageCustom.Set("MinutesUsed", 0.ToString());
 
             if (String.IsNullOrEmpty(SecureStorageCustom.Get("UsesUntilReviewPrompt")))

@@ -177,9 +177,10 @@ namespace PMP_Exam_Mentor.Models
             List<string> sRepeatIDs = new List<string>();
             // Get the random numbers
             Random random = new Random();
-            // Draws at random until the set holds count distinct items; a picked item is skipped
-            // when it is already in the set or when its RepeatID matches one taken earlier.
-            while (collection.Count < count)
+            // Draws at random until the set holds count distinct items, or no item is left that
+            // may be taken; a picked item is skipped when it is already in the set or when its
+            // RepeatID matches one taken earlier.
+            while (collection.Count < count && tempList.Any(item => !collection.Contains(item) && !sRepeatIDs.Contains(item.RepeatID)))
             {
                 int index = random.Next(0, tempList.Count);
                 // The random item

@@ -77,13 +77,13 @@ namespace PMP_Exam_Mentor.Pages
                 switch (Xamarin.Forms.Device.RuntimePlatform)
                 {
                     case Device.iOS:
-                        Launcher.TryOpenAsync("itms-apps://itunes.apple.com/app/idYOUR_APP_STORE_ID?action=write-review");
+                        await Launcher.TryOpenAsync("itms-apps://itunes.apple.com/app/idYOUR_APP_STORE_ID?action=write-review");
                         break;
                     case Device.Android:
-                        Launcher.TryOpenAsync("https://play.google.com/store/apps/details?id=YOUR_PACKAGE_NAME");
+                        await Launcher.TryOpenAsync("https://play.google.com/store/apps/details?id=YOUR_PACKAGE_NAME");
                         break;
                     case Device.UWP:
-                        Launcher.TryOpenAsync("https://www.microsoft.com/store/apps/YOUR_STORE_ID");
+                        await Launcher.TryOpenAsync("https://www.microsoft.com/store/apps/YOUR_STORE_ID");
                         break;
                 }
                 Analytics.TrackEvent("Misc", new Dictionary<string, string>

@@ -45,7 +45,7 @@ namespace PMP_Exam_Mentor.Pages
 		private void ShowHide_Clicked(object sender, EventArgs e)
 		{
 			// Opacity is the show/hide state. Below 0.5 counts as hidden, so a tap during the 350
-			// ms fade-in hides the answer at once.
+			// ms fade-in stops it and hides the answer at once.
 			if (answer.Opacity < 0.5)
 			{
 				answer.FadeTo(1, 350);
@@ -53,6 +53,7 @@ namespace PMP_Exam_Mentor.Pages
 			}
 			else
 			{
+				answer.CancelAnimations();
 				answer.Opacity = 0;
 				ShowHide.Text = "Show Answer";
 			}
@@ -60,7 +61,8 @@ namespace PMP_Exam_Mentor.Pages
 
 		private void SetBindingContext()
 		{
-			// Every new card starts with its answer hidden.
+			// Every new card starts with its answer hidden, and a fade-in still running is stopped.
+			answer.CancelAnimations();
 			answer.Opacity = 0;
 			ShowHide.Text = "Show Answer";
 

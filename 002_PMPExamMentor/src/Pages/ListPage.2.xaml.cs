@@ -389,7 +389,7 @@ namespace PMP_Exam_Mentor.Pages
             else
                 MessagingCenter.Send(selectedItem, "ChangeDetailPageBinding");
         }
-        void PopulateList(List<EntityItem> listItems = null)
+        void PopulateList(List<EntityItem> listItems = null, bool retried = false)
         {
             try
             {
@@ -439,9 +439,10 @@ namespace PMP_Exam_Mentor.Pages
             }
             catch (Exception e)
             {
-                // This calls PopulateList again with the same input, and nothing limits how often
-                // that repeats. The error is tracked only after that call returns.
-                PopulateList(listItems);
+                // PopulateList runs once more with the same input; a second failure is only
+                // tracked. The error is tracked after that call returns.
+                if (!retried)
+                    PopulateList(listItems, true);
                 Crashes.TrackError(e, new Dictionary<string, string> { { "Class", GetType().Name }, { "Method", "PopulateList" }, { "ToString", e.ToString() } });
             }
         }

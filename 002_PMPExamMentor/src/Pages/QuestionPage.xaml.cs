@@ -412,9 +412,10 @@ namespace PMP_Exam_Mentor.Pages
 
             if (entityItem.EntityType.Equals("Quiz"))
             {
-                // A Quiz that reaches its last question clears the list and returns to index 0, so
-                // the next step loads a new set instead of stopping.
-                if (currentQuestionIndex == questions?.Count - 1)
+                // A Quiz that steps past its last question (clamped back onto the one shown) clears
+                // the list and returns to index 0, so the next step loads a new set instead of
+                // stopping.
+                if (currentQuestionIndex == questions?.Count - 1 && BindingContext == questions[currentQuestionIndex])
                 {
                     currentQuestionIndex = 0;
                     questions.Clear();

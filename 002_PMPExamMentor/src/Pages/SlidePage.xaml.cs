@@ -14,6 +14,7 @@ namespace PMP_Exam_Mentor.Pages
         private List<SlideItem> slideCollection;
         private EntityItem entityItem;
         private int currentIndex;
+        private bool submitted;
         private AdInterstitial adInterstitial;
 
         /// <summary>
@@ -51,9 +52,10 @@ namespace PMP_Exam_Mentor.Pages
             UpdateView();
             // Submit runs as soon as the last slide is shown, not when the learner leaves it.
             // Pressing Next again on the last slide clamps the index and matches the last slide
-            // again, so Submit can run more than once.
-            if (BindingContext == slideCollection.Last())
+            // again, so only the first match submits.
+            if (BindingContext == slideCollection.Last() && !submitted)
             {
+                submitted = true;
                 Submit();
             }
         }

@@ -40,12 +40,11 @@ Additional Contents
 
         private async void OK_Clicked(object sender, EventArgs e)
         {
-            // Elapsed.Seconds is only the seconds part, 0 to 59, not TotalSeconds; a popup kept
-            // open 75 seconds reports "15".
+            // The whole seconds the popup was open; a popup kept open 75 seconds reports "75".
             stopwatch.Stop();
             // Track an event for whats new
             Analytics.TrackEvent("Misc", new Dictionary<string, string> {
-                                                { "Whats New", string.Format("{0}", stopwatch.Elapsed.Seconds) }
+                                                { "Whats New", string.Format("{0}", (int)stopwatch.Elapsed.TotalSeconds) }
                                             });
             // PopAsync on an empty popup stack would throw, so the guard skips it when this popup
             // was already removed.
