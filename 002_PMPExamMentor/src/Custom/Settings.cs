@@ -172,7 +172,7 @@ namespace PMP_Exam_Mentor.Custom
                 SecureStorage.RemoveAll();
 
             var storedPMBOK = SecureStorageCustom.Get("PMBOK");
-            if (String.IsNullOrEmpty(SecureStorageCustom.Get("PMBOK")) || SecureStorageCustom.Get("PMBOK") != rd["PMBOK"].ToString())
+            if (String.IsNullOrEmpty(storedPMBOK) || storedPMBOK != rd["PMBOK"].ToString())
                 SecureStorageCustom.Set("PMBOK", rd["PMBOK"].ToString());
 
             if (String.IsNullOrEmpty(SecureStorageCustom.Get("MinutesUsed")) || storedPMBOK != rd["PMBOK"].ToString())

@@ -17,11 +17,6 @@ namespace PMP_Exam_Mentor.Models
         /// </summary>
         private const string AppName = "PMP® Exam Mentor App";
         private const string AppLinks = "iOS: http://bit.ly/PMPExamMentoriOS and Android: http://bit.ly/PMPExamMentorAndroid";
-        /// <summary>
-        /// This holds four paragraphs, one for each of Overview, Tutorial, Exercise and Assessment.
-        /// They are split by a blank line, the same layout ProcessDetailPoints builds.
-        /// </summary>
-        private const string AreaNameDetailPoints = "Overview: An overview of AreaName covering Definition, Objective, Processes, Deliverables, Trends, Tailoring, Agile, Important Terms and Additional Terms.\n\nTutorial: Understanding of AreaName from all perspective including Definition, Objective, Processes, Deliverables, Trends, Tailoring, Agile, Important Terms, Flash Cards, Additional Terms, Comparisons and Questions.\n\nExercise: Quiz based on 20 questions to reinforce a thorough understanding on AreaName Knowledge Area.\n\nAssessment: Final test to earn 1 PDU based on 10 questions assessment on AreaName knowledge.";
 
         public PDUCollection()
         {
