@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-
-namespace PMP_Exam_Mentor.Pages
-{
-    public partial class ProfessionalPage : ContentPage
-    {
-    }
-}
