@@ -73,7 +73,7 @@ namespace PMP_Exam_Mentor.Pages
         {
 			// Calculate item summaries and add to list view
 			List<EntityItem> results = Database.Instance.GetAllResults();
-			var summaries = results.GroupBy(group => new { group.EntityGroupHeader }).Select(items => new Summary
+			var summaries = results.GroupBy(result => new { result.EntityGroupHeader }).Select(items => new Summary
 			{
 				Title = items.Key.EntityGroupHeader,
 				Detail = $"Average: {Math.Round(items.Average(item => Double.Parse(item.EntityAbbreviation.Replace("%", "")))):0\\%}" +
@@ -111,14 +111,14 @@ namespace PMP_Exam_Mentor.Pages
 			var questions = results.SelectMany(result => JsonConvert.DeserializeObject<List<QuestionItem>>(result.EntityDescription));
 			// Share of answers equal to the expected one, scaled to 0..100 to fit MaxValue; 3
 			// correct of 4 gives 75. Groups come from GroupBy, so the count is never zero.
-			domainEntries = questions.GroupBy(group => new { group.QuestionGroup }).Select(items => new ChartEntry((items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100)
+			domainEntries = questions.GroupBy(question => new { question.QuestionGroup }).Select(items => new ChartEntry((items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100)
 			{
 				Label = items.Key.QuestionGroup,
 				ValueLabel = Math.Round((double)(items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100).ToString("0\\%"),
 				TextColor = SKColor.Parse(color),
 				Color = SKColor.Parse(color)
 			}).ToList();
-			processEntries = questions.GroupBy(group => new { group.QuestionEntity }).Select(items => new ChartEntry((items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100)
+			processEntries = questions.GroupBy(question => new { question.QuestionEntity }).Select(items => new ChartEntry((items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100)
 			{
 				Label = items.Key.QuestionEntity,
 				ValueLabel = Math.Round((double)(items.Where(item => item.Answer.Equals(item.UserAnswer)).Count() / (float)items.Count()) * 100).ToString("0\\%"),

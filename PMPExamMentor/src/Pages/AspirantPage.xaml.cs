@@ -22,15 +22,15 @@ namespace PMP_Exam_Mentor.Pages
             {
                 // Each tile is identified only by its background color, so a tile's color must
                 // equal one of these resource entries exactly. A color that matches none leaves
-                // _page null.
+                // page null.
                 Color color = (sender as Button).BackgroundColor;
-                ResourceDictionary Resource = Application.Current.Resources;
+                ResourceDictionary resources = Application.Current.Resources;
 
                 // The indicator covers both building the page and pushing it, and the scope is
                 // disposed once navigation finishes or an exception is thrown.
-                using (ActivityIndicatorScope activity = new ActivityIndicatorScope(this, activityIndicator, true))
+                using (new ActivityIndicatorScope(this, activityIndicator, true))
                 {
-                    Page _page = null;
+                    Page page = null;
 
                     // Pages are built on a worker thread so the activity indicator can keep
                     // animating while a page loads.
@@ -41,47 +41,47 @@ namespace PMP_Exam_Mentor.Pages
                         // same page on both.
                         if (Device.Idiom == TargetIdiom.Phone)
                         {
-                            if (color.Equals(Resource["TaskColor"])) { _page = new ListPage(nameof(Task)); }
-                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListPage("Principle"); }
-                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListPage("Domain"); }
-                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListPage("Formula"); }
-                            else if (color.Equals(Resource["TipColor"])) { _page = new ListPage("Tip"); }
-                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListPage("Glossary"); }
-                            else if (color.Equals(Resource["FlashCardColor"])) { _page = new FlashCardPage(); }
-                            else if (color.Equals(Resource["CheatSheetColor"])) { _page = new ListPage("Cheat Sheet"); }
-                            else if (color.Equals(Resource["SimulatorColor"])) { _page = new SimulatorPage(); }
-                            else if (color.Equals(Resource["AnalyticsColor"]))
+                            if (color.Equals(resources["TaskColor"])) { page = new ListPage(nameof(Task)); }
+                            else if (color.Equals(resources["PrincipleColor"])) { page = new ListPage("Principle"); }
+                            else if (color.Equals(resources["DomainColor"])) { page = new ListPage("Domain"); }
+                            else if (color.Equals(resources["FormulaColor"])) { page = new ListPage("Formula"); }
+                            else if (color.Equals(resources["TipColor"])) { page = new ListPage("Tip"); }
+                            else if (color.Equals(resources["GlossaryColor"])) { page = new ListPage("Glossary"); }
+                            else if (color.Equals(resources["FlashCardColor"])) { page = new FlashCardPage(); }
+                            else if (color.Equals(resources["CheatSheetColor"])) { page = new ListPage("Cheat Sheet"); }
+                            else if (color.Equals(resources["SimulatorColor"])) { page = new SimulatorPage(); }
+                            else if (color.Equals(resources["AnalyticsColor"]))
                             {
                                 // The analytics page is the only one built through the main thread
                                 // dispatcher rather than on the worker thread.
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
-                                    _page = new AnalyticsPage();
+                                    page = new AnalyticsPage();
                                 });
                             }
                         }
                         else
                         {
-                            if (color.Equals(Resource["TaskColor"])) { _page = new ListDetailPage(nameof(Task)); }
-                            else if (color.Equals(Resource["PrincipleColor"])) { _page = new ListDetailPage("Principle"); }
-                            else if (color.Equals(Resource["DomainColor"])) { _page = new ListDetailPage("Domain"); }
-                            else if (color.Equals(Resource["FormulaColor"])) { _page = new ListDetailPage("Formula"); }
-                            else if (color.Equals(Resource["TipColor"])) { _page = new ListDetailPage("Tip"); }
-                            else if (color.Equals(Resource["GlossaryColor"])) { _page = new ListDetailPage("Glossary"); }
-                            else if (color.Equals(Resource["FlashCardColor"])) { _page = new FlashCardPage(); }
-                            else if (color.Equals(Resource["CheatSheetColor"])) { _page = new ListDetailPage("Cheat Sheet"); }
-                            else if (color.Equals(Resource["SimulatorColor"])) { _page = new SimulatorPage(); }
-                            else if (color.Equals(Resource["AnalyticsColor"]))
+                            if (color.Equals(resources["TaskColor"])) { page = new ListDetailPage(nameof(Task)); }
+                            else if (color.Equals(resources["PrincipleColor"])) { page = new ListDetailPage("Principle"); }
+                            else if (color.Equals(resources["DomainColor"])) { page = new ListDetailPage("Domain"); }
+                            else if (color.Equals(resources["FormulaColor"])) { page = new ListDetailPage("Formula"); }
+                            else if (color.Equals(resources["TipColor"])) { page = new ListDetailPage("Tip"); }
+                            else if (color.Equals(resources["GlossaryColor"])) { page = new ListDetailPage("Glossary"); }
+                            else if (color.Equals(resources["FlashCardColor"])) { page = new FlashCardPage(); }
+                            else if (color.Equals(resources["CheatSheetColor"])) { page = new ListDetailPage("Cheat Sheet"); }
+                            else if (color.Equals(resources["SimulatorColor"])) { page = new SimulatorPage(); }
+                            else if (color.Equals(resources["AnalyticsColor"]))
                             {
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
-                                    _page = new AnalyticsPage();
+                                    page = new AnalyticsPage();
                                 });
                             }
                         }
                     });
 
-                    await Navigation.PushAsync(_page);
+                    await Navigation.PushAsync(page);
                 }
             }
             catch (Exception ex)

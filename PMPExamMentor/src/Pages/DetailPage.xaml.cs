@@ -97,7 +97,7 @@ namespace PMP_Exam_Mentor.Pages
 
         private async void List_ItemTapped(object sender, ItemTappedEventArgs e)
         {
-            if (e.Item is ProcessTermItem processTermItem)
+            if (e.Item is ProcessTermItem)
             {
                 // Popup pages do not open further links, so the selection is cleared and nothing
                 // is pushed.
@@ -133,10 +133,10 @@ namespace PMP_Exam_Mentor.Pages
             }
         }
 
-        private void InitializeBinding(EntityItem _entityItem)
+        private void InitializeBinding(EntityItem entityItem)
         {
-            EntityItem = _entityItem;
-            currentEntityNumber = _entityItem.EntityNumber;
+            EntityItem = entityItem;
+            currentEntityNumber = entityItem.EntityNumber;
             
             try { SetBindingContext(); } 
             catch (Exception ex) { Crashes.TrackError(ex, new Dictionary<string, string> { { "Method", "InitializeBinding->SetBindingContext" }, { "EntityItem", EntityItem.ToString() }, { "PopupPage", PopupPage.ToString() }, { "currentEntityNumber", currentEntityNumber.ToString() }, { "collectionSize", collectionSize.ToString() }, { "listPageTitle", listPageTitle } }); }

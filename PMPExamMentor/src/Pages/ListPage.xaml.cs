@@ -132,7 +132,7 @@ namespace PMP_Exam_Mentor.Pages
                 // Walks every group's items into one flat list, so a search always runs over the
                 // full data and never over the output of an earlier search. The match ignores
                 // case.
-                var items = unfilteredListCollection.Cast<List<EntityItem>>().SelectMany(i => i).Where(listItem => listItem.EntityTitle.ToLower().Contains(searchtext.ToLower())).ToList();
+                var items = unfilteredListCollection.SelectMany(i => i).Where(listItem => listItem.EntityTitle.ToLower().Contains(searchtext.ToLower())).ToList();
                 PopulateList(items);
                 // ItemsSource has to hold a List<EntityCollection> for the cast to succeed; every
                 // PopulateList branch has to keep returning that shape. If the search finds
@@ -236,8 +236,7 @@ namespace PMP_Exam_Mentor.Pages
             }
             else if (Title.Equals("Progress"))
             {
-                var item = e?.Item as EntityItem;
-                await DisplayAlert(item.EntityGroupHeader + " : " + item.EntityTitle, item.EntityDescription ?? "", "Ok");
+                await DisplayAlert(selectedItem.EntityGroupHeader + " : " + selectedItem.EntityTitle, selectedItem.EntityDescription ?? "", "Ok");
             }
         }
         async Task List_Drill_ItemTapped(object sender, ItemTappedEventArgs e)
@@ -249,16 +248,16 @@ namespace PMP_Exam_Mentor.Pages
             var drillLevelData = JsonConvert.DeserializeObject<LevelData>(selectedItem.EntityImage);
             var lastCompletedLevel = drillLevelData.LastCompletedLevel;
             var totalLevels = drillLevelData?.TotalLevels ?? 0;
-            var funcList = new List<string>();
+            var levelOptions = new List<string>();
             for (var i = 0; i < totalLevels; i++)
             {
                 // Index i is zero-based. With LastCompletedLevel = 2 and 5 levels, the loop builds
                 // "Level 1" to "Level 3" unlocked and Level 4 and 5 locked. The label's level
                 // number is i + 1.
                 var padlock = i <= lastCompletedLevel ? string.Empty : closedPadlock;
-                funcList.Add(string.Format("Level {0} {1}", i + 1, padlock));
+                levelOptions.Add(string.Format("Level {0} {1}", i + 1, padlock));
             }
-            var selectedLevel = await DisplayActionSheet(selectedItem.EntityTitle + " Levels", "Return", null, funcList.ToArray());
+            var selectedLevel = await DisplayActionSheet(selectedItem.EntityTitle + " Levels", "Return", null, levelOptions.ToArray());
             if (selectedLevel != null && selectedLevel != "Return")
             {
                 if (selectedLevel.Contains(closedPadlock))

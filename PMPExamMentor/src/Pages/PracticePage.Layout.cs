@@ -6,7 +6,6 @@ using System.Diagnostics;
 
 namespace PMP_Exam_Mentor.Pages
 {
-    [Xamarin.Forms.Xaml.XamlFilePath("Pages/PracticePage.xaml")]
     public partial class PracticePage : ContentPage
     {
         Grid mainLayout;

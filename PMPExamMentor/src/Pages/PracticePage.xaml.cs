@@ -25,7 +25,7 @@ namespace PMP_Exam_Mentor.Pages
                 // must be distinct. Two tiles sharing a colour would both open the first matching
                 // branch, and a colour that matches no branch leaves page null.
                 var backgroundColor = ((sender as Button).BackgroundColor);
-                var Resource = Application.Current.Resources;
+                var resources = Application.Current.Resources;
 
                 // The indicator scope covers both page construction and the push, so it lasts
                 // until navigation finishes or throws.
@@ -41,100 +41,100 @@ namespace PMP_Exam_Mentor.Pages
                         // list-with-details variant with the same topic names.
                         if (Device.Idiom == TargetIdiom.Phone)
                         {
-                            if (backgroundColor.Equals(Resource["TaskColor"]))
+                            if (backgroundColor.Equals(resources["TaskColor"]))
                             {
                                 page = new ListPage("Task");
                             }
-                            else if (backgroundColor.Equals(Resource["FrameworkColor"]))
+                            else if (backgroundColor.Equals(resources["FrameworkColor"]))
                             {
                                 page = new ListPage("Framework");
                             }
-                            else if (backgroundColor.Equals(Resource["ProcessColor"]))
+                            else if (backgroundColor.Equals(resources["ProcessColor"]))
                             {
                                 page = new ListPage("Process");
                             }
-                            else if (backgroundColor.Equals(Resource["FormulaColor"]))
+                            else if (backgroundColor.Equals(resources["FormulaColor"]))
                             {
                                 page = new ListPage("Formula");
                             }
-                            else if (backgroundColor.Equals(Resource["TipColor"]))
+                            else if (backgroundColor.Equals(resources["TipColor"]))
                             {
                                 page = new ListPage("Tip");
                             }
-                            else if (backgroundColor.Equals(Resource["GlossaryColor"]))
+                            else if (backgroundColor.Equals(resources["GlossaryColor"]))
                             {
                                 page = new ListPage("Glossary");
                             }
-                            else if (backgroundColor.Equals(Resource["FlashCardColor"]))
+                            else if (backgroundColor.Equals(resources["FlashCardColor"]))
                             {
                                 page = new FlashCardPage();
                             }
-                            else if (backgroundColor.Equals(Resource["CheatSheetColor"]))
+                            else if (backgroundColor.Equals(resources["CheatSheetColor"]))
                             {
                                 page = new ListPage("Cheat Sheet");
                             }
-                            else if (backgroundColor.Equals(Resource["SimulatorColor"]))
+                            else if (backgroundColor.Equals(resources["SimulatorColor"]))
                             {
                                 page = new SimulatorPage();
                             }
-                            else if (backgroundColor.Equals(Resource["AnalyticsColor"]) && Device.RuntimePlatform != Device.UWP)
+                            else if (backgroundColor.Equals(resources["AnalyticsColor"]) && Device.RuntimePlatform != Device.UWP)
                             {
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
                                     page = new AnalyticsPage();
                                 });
                             }
-                            else if (backgroundColor.Equals(Resource["AnalyticsColor"]) && Device.RuntimePlatform == Device.UWP)
+                            else if (backgroundColor.Equals(resources["AnalyticsColor"]) && Device.RuntimePlatform == Device.UWP)
                             {
                                 page = new AnalyticsPage();
                             }
                         }
                         else
                         {
-                            if (backgroundColor.Equals(Resource["TaskColor"]))
+                            if (backgroundColor.Equals(resources["TaskColor"]))
                             {
                                 page = new ListDetailPage("Task");
                             }
-                            else if (backgroundColor.Equals(Resource["FrameworkColor"]))
+                            else if (backgroundColor.Equals(resources["FrameworkColor"]))
                             {
                                 page = new ListDetailPage("Framework");
                             }
-                            else if (backgroundColor.Equals(Resource["ProcessColor"]))
+                            else if (backgroundColor.Equals(resources["ProcessColor"]))
                             {
                                 page = new ListDetailPage("Process");
                             }
-                            else if (backgroundColor.Equals(Resource["FormulaColor"]))
+                            else if (backgroundColor.Equals(resources["FormulaColor"]))
                             {
                                 page = new ListDetailPage("Formula");
                             }
-                            else if (backgroundColor.Equals(Resource["TipColor"]))
+                            else if (backgroundColor.Equals(resources["TipColor"]))
                             {
                                 page = new ListDetailPage("Tip");
                             }
-                            else if (backgroundColor.Equals(Resource["GlossaryColor"]))
+                            else if (backgroundColor.Equals(resources["GlossaryColor"]))
                             {
                                 page = new ListDetailPage("Glossary");
                             }
-                            else if (backgroundColor.Equals(Resource["FlashCardColor"]))
+                            else if (backgroundColor.Equals(resources["FlashCardColor"]))
                             {
                                 page = new FlashCardPage();
                             }
-                            else if (backgroundColor.Equals(Resource["CheatSheetColor"]))
+                            else if (backgroundColor.Equals(resources["CheatSheetColor"]))
                             {
                                 page = new ListDetailPage("Cheat Sheet");
                             }
-                            else if (backgroundColor.Equals(Resource["SimulatorColor"]))
+                            else if (backgroundColor.Equals(resources["SimulatorColor"]))
                             {
                                 page = new SimulatorPage();
                             }
-                            else if (backgroundColor.Equals(Resource["AnalyticsColor"]) && Device.RuntimePlatform != Device.UWP)
+                            else if (backgroundColor.Equals(resources["AnalyticsColor"]) && Device.RuntimePlatform != Device.UWP)
                             {
                                 Device.BeginInvokeOnMainThread(() =>
                                 {
                                     page = new AnalyticsPage();
                                 });
                             }
-                            else if (backgroundColor.Equals(Resource["AnalyticsColor"]) && Device.RuntimePlatform == Device.UWP)
+                            else if (backgroundColor.Equals(resources["AnalyticsColor"]) && Device.RuntimePlatform == Device.UWP)
                             {
                                 page = new AnalyticsPage();
                             }

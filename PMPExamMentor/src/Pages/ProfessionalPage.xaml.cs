@@ -21,7 +21,7 @@ namespace PMP_Exam_Mentor.Pages
 				// Throws if the sender is not a Button; the catch below reports it instead of
 				// crashing.
 				var backgroundColor = (sender as Button).BackgroundColor;
-				var Resource = Application.Current.Resources;
+				var resources = Application.Current.Resources;
 				using (new Custom.ActivityIndicatorScope(this, activityIndicator, true))
 				{
 					Page page = null;
@@ -31,11 +31,11 @@ namespace PMP_Exam_Mentor.Pages
 					{
 						// The tile is identified only by its background colour matching an
 						// application resource; a colour matching none leaves page null.
-						if (backgroundColor.Equals(Resource["OverviewColor"])) page = new ListPage("Overview");
-						else if (backgroundColor.Equals(Resource["TutorialColor"])) page = new ListPage("Tutorial");
-						else if (backgroundColor.Equals(Resource["ExerciseColor"])) page = new ListPage("Exercise");
-						else if (backgroundColor.Equals(Resource["AssessmentColor"])) page = new ListPage("Assessment");
-						else if (backgroundColor.Equals(Resource["ProgressColor"])) page = new ListPage("Progress");
+						if (backgroundColor.Equals(resources["OverviewColor"])) page = new ListPage("Overview");
+						else if (backgroundColor.Equals(resources["TutorialColor"])) page = new ListPage("Tutorial");
+						else if (backgroundColor.Equals(resources["ExerciseColor"])) page = new ListPage("Exercise");
+						else if (backgroundColor.Equals(resources["AssessmentColor"])) page = new ListPage("Assessment");
+						else if (backgroundColor.Equals(resources["ProgressColor"])) page = new ListPage("Progress");
 					});
 
 					await Navigation.PushAsync(page);
@@ -67,12 +67,12 @@ namespace PMP_Exam_Mentor.Pages
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
-			var list = Custom.Database.Instance.GetAllPDUPoints();
+			var pduPoints = Custom.Database.Instance.GetAllPDUPoints();
 			// DateTime.MinValue marks an item not yet completed; a null list shows an empty count.
-			xOverview.Text = string.Format("{0}", list?.Count(p => p.Overview > DateTime.MinValue));
-			xTutorial.Text = string.Format("{0}", list?.Count(p => p.Tutorial > DateTime.MinValue));
-			xExercise.Text = string.Format("{0}", list?.Count(p => p.Exercise > DateTime.MinValue));
-			xAssessment.Text = string.Format("{0}", list?.Count(p => p.Assessment > DateTime.MinValue));
+			xOverview.Text = $"{pduPoints?.Count(p => p.Overview > DateTime.MinValue)}";
+			xTutorial.Text = $"{pduPoints?.Count(p => p.Tutorial > DateTime.MinValue)}";
+			xExercise.Text = $"{pduPoints?.Count(p => p.Exercise > DateTime.MinValue)}";
+			xAssessment.Text = $"{pduPoints?.Count(p => p.Assessment > DateTime.MinValue)}";
 
 			// UWP gets a size pass here so the tiles are laid out on appearing.
 			if (Device.RuntimePlatform == Device.UWP)

@@ -274,14 +274,14 @@ namespace PMP_Exam_Mentor.Pages
                 endTime = now.AddSeconds(questions.Count * 72);
             }
 
-            TimeSpan result = endTime - now;
+            TimeSpan timeLeft = endTime - now;
             // "hh" shows the hours part only, from 0 to 23. Whole days are not shown.
-            countdownTimer.Text = result.ToString(@"hh\:mm\:ss", CultureInfo.InvariantCulture);
+            countdownTimer.Text = timeLeft.ToString(@"hh\:mm\:ss", CultureInfo.InvariantCulture);
 
             if (now <= endTime)
             {
                 // The display turns red during the last minute.
-                if (result.TotalSeconds < 60)
+                if (timeLeft.TotalSeconds < 60)
                 {
                     countdownTimer.TextColor = Color.Red;
                 }
@@ -318,8 +318,8 @@ namespace PMP_Exam_Mentor.Pages
             {
                 // For a result, EntityDetailCount is read as ticks of time spent. It is shown in
                 // the same format as the countdown.
-                TimeSpan time_spent = new TimeSpan(entityItem.EntityDetailCount);
-                countdownTimer.Text = time_spent.ToString(@"hh\:mm\:ss", CultureInfo.InvariantCulture);
+                TimeSpan timeSpent = new TimeSpan(entityItem.EntityDetailCount);
+                countdownTimer.Text = timeSpent.ToString(@"hh\:mm\:ss", CultureInfo.InvariantCulture);
             }
             else if (entityItem.EntityType.Equals("Assessment") || entityItem.EntityType.Equals("Test") || entityItem.EntityType.Equals("Exam"))
             {

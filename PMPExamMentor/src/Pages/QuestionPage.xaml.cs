@@ -34,7 +34,7 @@ namespace PMP_Exam_Mentor.Pages
             this.grade = grade?.Trim();
 
             // This must run before the header is built. The questions are loaded lazily here, and
-            // line 48 reads the grade from the first question.
+            // the header below reads the grade from the first question.
             SetBindingContext();
 
             header.Text = entityItem.EntityType + " : " + entityItem.EntityTitle;
@@ -102,16 +102,16 @@ namespace PMP_Exam_Mentor.Pages
 
         private async void Close_Clicked(object sender, EventArgs e)
         {
-            bool isExamFinished = false;
+            bool closeConfirmed = false;
 
             if (!entityItem.EntityType.Equals("Result"))
             {
-                isExamFinished = await DisplayAlert("Are You Sure?", "You will lose your progress.", "Yes", "No");
+                closeConfirmed = await DisplayAlert("Are You Sure?", "You will lose your progress.", "Yes", "No");
             }
 
             // Result mode closes without a prompt. Other modes close only after the user confirms
             // and a modal page is present to pop.
-            if (entityItem.EntityType.Equals("Result") || (isExamFinished && Navigation.ModalStack.Any()))
+            if (entityItem.EntityType.Equals("Result") || (closeConfirmed && Navigation.ModalStack.Any()))
             {
                 await Navigation.PopModalAsync();
             }
@@ -146,16 +146,16 @@ namespace PMP_Exam_Mentor.Pages
             {
                 using (new ActivityIndicatorScope(this, activityIndicator, true))
                 {
-                    Page questionPage = null;
+                    Page resultPage = null;
 
                     // The result page is built off the UI thread so the activity indicator stays
                     // responsive while scoring runs.
                     await Task.Run(() =>
                     {
-                        questionPage = new ResultPage(entityItem, questions, startTime, endTime);
+                        resultPage = new ResultPage(entityItem, questions, startTime, endTime);
                     });
 
-                    await Navigation.PushModalAsync(questionPage);
+                    await Navigation.PushModalAsync(resultPage);
                 }
             }
         }
@@ -175,9 +175,9 @@ namespace PMP_Exam_Mentor.Pages
             {
                 // Only the digits of the chosen entry are kept. The entry "3. Not Answered ☆"
                 // gives "3", which is index 2.
-                var question = new string(action.ToCharArray().Where(c => char.IsDigit(c)).ToArray());
+                var questionNumber = new string(action.ToCharArray().Where(c => char.IsDigit(c)).ToArray());
 
-                currentQuestionIndex = int.Parse(question) - 1;
+                currentQuestionIndex = int.Parse(questionNumber) - 1;
 
                 SetBindingContext();
             }

@@ -35,17 +35,17 @@ namespace PMP_Exam_Mentor.Pages
 
             // Division is done in double, so 7 of 10 gives 70; an empty question list gives NaN
             // rather than throwing.
-            percent = (double)((double)correctQuestions / (double)questions.Count()) * 100;
+            percent = (double)correctQuestions / questions.Count * 100;
 
             score.Text = $"Score = {percent}%";
 
             listView.ItemsSource = questions;
 
-            string result = "";
+            string dateText = "";
 
             try
             {
-               result = $"Date: {startTime.ToString("yyyy'/'MM'/'dd", CultureInfo.InvariantCulture)}" + ",  "
+               dateText = $"Date: {startTime.ToString("yyyy'/'MM'/'dd", CultureInfo.InvariantCulture)}" + ",  "
                                 + $"{startTime.ToString("hh\\:mm tt", CultureInfo.InvariantCulture)}";
             }
             catch(Exception e)
@@ -78,13 +78,13 @@ namespace PMP_Exam_Mentor.Pages
                 string correctIncorrect = $"Correct: {correctQuestions},  Incorrect: {incorrectQuestions}"
                                           + $",  Elapsed Time: {(now - startTime).ToString("hh", CultureInfo.InvariantCulture)} hours {(now - startTime).ToString("mm", CultureInfo.InvariantCulture)} minutes";
 
-                string questionsjsonList = JsonConvert.SerializeObject(questions);
+                string questionsJson = JsonConvert.SerializeObject(questions);
 
                 // Time left before endTime, clamped at zero so an overrun test stores 0 ticks
                 // instead of a negative value.
                 long remainingTicks = ((endTime - now).Ticks > 0 ? (endTime - now).Ticks : 0);
 
-                var resultItem = new EntityItem("Result", false, $"{percent}%", 0, 0, entityItem.EntityTitle, correctIncorrect, "", result, questionsjsonList, remainingTicks);
+                var resultItem = new EntityItem("Result", false, $"{percent}%", 0, 0, entityItem.EntityTitle, correctIncorrect, "", dateText, questionsJson, remainingTicks);
 
                 Database.Instance.AddResult(resultItem);
 

@@ -83,11 +83,11 @@ namespace PMP_Exam_Mentor.Pages
             // below. Each stored value must parse as a bool or int, or Parse throws.
             if (!bool.Parse(SecureStorageCustom.Get("BanReviewPrompt")) && !bool.Parse(SecureStorageCustom.Get("AppReviewed")) && int.Parse(SecureStorageCustom.Get("UsesUntilReviewPrompt")) <= 0)
             {
-                ReviewPage Review = new ReviewPage();
+                ReviewPage reviewPage = new ReviewPage();
                 // Only phones get the popup; other platforms return false.
                 if (Device.RuntimePlatform == Device.iOS || Device.RuntimePlatform == Device.Android)
                 {
-                    await PopupNavigation.Instance.PushAsync(Review);
+                    await PopupNavigation.Instance.PushAsync(reviewPage);
                     return true;
                 }
             }

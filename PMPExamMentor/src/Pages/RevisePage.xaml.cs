@@ -26,7 +26,7 @@ namespace PMP_Exam_Mentor.Pages
             {
                 Page targetPage;
                 Color backgroundColor = (sender as Button).BackgroundColor;
-                ResourceDictionary Resource = Application.Current.Resources;
+                ResourceDictionary resources = Application.Current.Resources;
 
                 using (new ActivityIndicatorScope(this, activityIndicator, true))
                 {
@@ -37,23 +37,23 @@ namespace PMP_Exam_Mentor.Pages
                         // The tile is identified only by its background colour, so each resource
                         // colour must stay distinct; the first match wins, and a colour matching
                         // none leaves targetPage null.
-                        if (backgroundColor.Equals(Resource["OverviewColor"]))
+                        if (backgroundColor.Equals(resources["OverviewColor"]))
                         {
                             targetPage = new ListPage("Overview");
                         }
-                        else if (backgroundColor.Equals(Resource["TutorialColor"]))
+                        else if (backgroundColor.Equals(resources["TutorialColor"]))
                         {
                             targetPage = new ListPage("Tutorial");
                         }
-                        else if (backgroundColor.Equals(Resource["ExerciseColor"]))
+                        else if (backgroundColor.Equals(resources["ExerciseColor"]))
                         {
                             targetPage = new ListPage("Exercise");
                         }
-                        else if (backgroundColor.Equals(Resource["AssessmentColor"]))
+                        else if (backgroundColor.Equals(resources["AssessmentColor"]))
                         {
                             targetPage = new ListPage("Assessment");
                         }
-                        else if (backgroundColor.Equals(Resource["ProgressColor"]))
+                        else if (backgroundColor.Equals(resources["ProgressColor"]))
                         {
                             targetPage = new ListPage("Progress");
                         }
@@ -91,13 +91,13 @@ namespace PMP_Exam_Mentor.Pages
         {
             base.OnAppearing();
 
-            List<PDUPoint> _PDUPointList = Database.Instance.GetAllPDUPoints();
+            List<PDUPoint> pduPoints = Database.Instance.GetAllPDUPoints();
             // Only dates later than DateTime.MinValue count as finished. A null list yields an
             // empty label rather than zero.
-            xOverview.Text = $"{_PDUPointList?.Count(p => p.Overview > DateTime.MinValue)}";
-            xTutorial.Text = $"{_PDUPointList?.Count(p => p.Tutorial > DateTime.MinValue)}";
-            xExercise.Text = $"{_PDUPointList?.Count(p => p.Exercise > DateTime.MinValue)}";
-            xAssessment.Text = $"{_PDUPointList?.Count(p => p.Assessment > DateTime.MinValue)}";
+            xOverview.Text = $"{pduPoints?.Count(p => p.Overview > DateTime.MinValue)}";
+            xTutorial.Text = $"{pduPoints?.Count(p => p.Tutorial > DateTime.MinValue)}";
+            xExercise.Text = $"{pduPoints?.Count(p => p.Exercise > DateTime.MinValue)}";
+            xAssessment.Text = $"{pduPoints?.Count(p => p.Assessment > DateTime.MinValue)}";
 
             if (Device.RuntimePlatform == "UWP")
             {

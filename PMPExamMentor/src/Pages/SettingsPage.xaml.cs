@@ -1,19 +1,21 @@
+using System;
+using PMP_Exam_Mentor.Custom;
+using Xamarin.Forms;
+
 namespace PMP_Exam_Mentor.Pages
 {
-	public partial class SettingsPage : global::Xamarin.Forms.ContentPage
+	public partial class SettingsPage : ContentPage
 	{
 		public SettingsPage()
 		{
 			InitializeComponent();
 			// All bindings, debug section included, resolve against this object.
-			BindingContext = new global::PMP_Exam_Mentor.Custom.Settings();
+			BindingContext = new Settings();
 		}
 
 		/// <summary>
 		/// Must exist: the DeviceID button's Clicked attribute names it.
 		/// </summary>
-		async void DeviceID_Clicked(object sender, System.EventArgs e) {
-                await System.Threading.Tasks.Task.Delay(0);
-            }
+		void DeviceID_Clicked(object sender, EventArgs e) { }
 	}
 }

@@ -18,10 +18,10 @@ namespace PMP_Exam_Mentor.Pages
 
             // Counts down once per page construction, not per OnAppearing; int.Parse throws if the
             // stored value is null or not numeric.
-            int int1 = int.Parse(SecureStorageCustom.Get("UsesUntilReviewPrompt")) - 1;
+            int usesUntilReviewPrompt = int.Parse(SecureStorageCustom.Get("UsesUntilReviewPrompt")) - 1;
             // Clamps at zero, so a stored 0 stays 0 instead of becoming -1.
-            int1 = int1 < 0 ? 0 : int1;
-            SecureStorageCustom.Set("UsesUntilReviewPrompt", int1.ToString());
+            usesUntilReviewPrompt = usesUntilReviewPrompt < 0 ? 0 : usesUntilReviewPrompt;
+            SecureStorageCustom.Set("UsesUntilReviewPrompt", usesUntilReviewPrompt.ToString());
         }
 
         protected override void OnAppearing()

@@ -98,7 +98,7 @@ namespace PMP_Exam_Mentor.Pages
             xPrevious.IsEnabled = currentIndex > 0;
             // Progress counts the shown slide as done. With slide index 2 of 5, the bar is at 3/5
             // = 0.6.
-            xProgressBar.Progress = (double)(currentIndex + 1) / (double)slideCollection.Count;
+            xProgressBar.Progress = (double)(currentIndex + 1) / slideCollection.Count;
             // Every Grid or StackLayout in the first StackLayout is hidden and disabled first, so
             // only the one picked below is left showing.
             foreach (var child in (xMainLayout.Children.First() as StackLayout).Children.Where(child => (child is Grid || child is StackLayout)))

@@ -44,7 +44,7 @@ Additional Contents
             stopwatch.Stop();
             // Track an event for whats new
             Analytics.TrackEvent("Misc", new Dictionary<string, string> {
-                                                { "Whats New", string.Format("{0}", (int)stopwatch.Elapsed.TotalSeconds) }
+                                                { "Whats New", $"{(int)stopwatch.Elapsed.TotalSeconds}" }
                                             });
             // PopAsync on an empty popup stack would throw, so the guard skips it when this popup
             // was already removed.
