@@ -82,10 +82,10 @@ namespace PMP_Exam_Mentor.Custom
 
             if (File.Exists(sqliteFilename))
             {
-                var sqlite_1 = new SQLiteConnection(sqliteFilename);
-                var entityItems = sqlite_1.Table<EntityItem>().ToList(); // Migrate shared definitions (users who used a previous app version)
-                var levelData = sqlite_1.Table<LevelData>().ToList();    // Migrate shared preferences (users who used a previous app version) - Shared preferences were replaced with the LevelData
-                sqlite_1.Dispose();
+                var oldConnection = new SQLiteConnection(sqliteFilename);
+                var entityItems = oldConnection.Table<EntityItem>().ToList(); // Migrate shared definitions (users who used a previous app version)
+                var levelData = oldConnection.Table<LevelData>().ToList();    // Migrate shared preferences (users who used a previous app version) - Shared preferences were replaced with the LevelData
+                oldConnection.Dispose();
 
                 // Both inserts run before the old file is deleted; if either throws, the old file
                 // stays in place.
@@ -102,14 +102,14 @@ namespace PMP_Exam_Mentor.Custom
             {
                 // Keeps one PDU row per EntityTitle: an existing row is updated in place rather
                 // than duplicated.
-                var previousResults = sqlite.Table<PDUPoint>().Where(p => p.EntityTitle.Equals(pduPoint.EntityTitle)).FirstOrDefault();
+                var existingPoint = sqlite.Table<PDUPoint>().Where(p => p.EntityTitle.Equals(pduPoint.EntityTitle)).FirstOrDefault();
 
-                if (previousResults == null)
+                if (existingPoint == null)
                     sqlite.Insert(pduPoint);
                 else
                 {
-                    previousResults.Update(pduPoint);
-                    sqlite.Update(previousResults);
+                    existingPoint.Update(pduPoint);
+                    sqlite.Update(existingPoint);
                 }
             }
         }

@@ -36,8 +36,7 @@ namespace PMP_Exam_Mentor.Custom
             if (result != String.Empty)
                 return result;
 
-            result = await EmailAsync();
-            return result;
+            return await EmailAsync();
         }
 
         public string Export()

@@ -83,7 +83,7 @@ namespace PMP_Exam_Mentor.Models
 
                 listItem.EntityDescription = string.Format("{0} of {1} levels unlocked", levelUnlocked, totalLevels);
 
-                LevelData leveldata = new LevelData
+                LevelData drillLevelData = new LevelData
                 {
                     Title = listItem.EntityTitle,
                     TotalLevels = totalLevels,
@@ -92,7 +92,7 @@ namespace PMP_Exam_Mentor.Models
                 };
                 // EntityImage holds serialized level state here, not an image name. Whatever reads
                 // it must parse it back as LevelData JSON.
-                listItem.EntityImage = JsonConvert.SerializeObject(leveldata);
+                listItem.EntityImage = JsonConvert.SerializeObject(drillLevelData);
             }
         }
     }

@@ -37,9 +37,7 @@ namespace PMP_Exam_Mentor.Models
         /// </summary>
         public void UpdateEntityType(string entityType)
         {
-            ForEach(delegate (EntityItem item) {
-                item.EntityType = entityType;
-            });
+            ForEach(item => item.EntityType = entityType);
         }
 
         /// <summary>
@@ -59,7 +57,7 @@ namespace PMP_Exam_Mentor.Models
                     // that title is used. Once the marker is appended, the title no longer equals
                     // the stored one, so a later call will not find this entry again and will not
                     // add a second marker.
-                    PDUPoint pduPoint = pduPoints.FirstOrDefault((PDUPoint p) => p.EntityTitle == item.EntityTitle);
+                    PDUPoint pduPoint = pduPoints.FirstOrDefault(p => p.EntityTitle == item.EntityTitle);
                     if (pduPoint != null)
                     {
                         // Only these four exact type strings can ever produce a marker. An entry

@@ -23,7 +23,7 @@ namespace PMP_Exam_Mentor.Models
             Title = title;
         }
 
-        public List<ProcessTermItem> GetData(string entityType, int processNumber)
+        public List<ProcessTermItem> GetData(string entityType, int entityNumber)
         {
             // Equals is case-sensitive, and a null entityType throws here.
             if (entityType.Equals("Process"))
@@ -31,14 +31,14 @@ namespace PMP_Exam_Mentor.Models
                  // Within one inputs/outputs order, a process's terms are sorted by TermOrder. For
                  // a term, the processes are sorted by ProcessNumber.
                  return ((from item in this
-                          where item.ProcessNumber == processNumber
+                          where item.ProcessNumber == entityNumber
                             orderby item.InputsOutputsOrder, item.TermOrder
                           select item).ToList());
             } 
             else if (entityType.Equals("Term"))
             {
                 return ((from item in this
-                         where item.TermNumber == processNumber
+                         where item.TermNumber == entityNumber
                          orderby item.InputsOutputsOrder, item.ProcessNumber
                          select item).ToList());
             }
@@ -47,40 +47,40 @@ namespace PMP_Exam_Mentor.Models
 
         public List<ProcessTermCollection> ListByEntityType(string entityType, int entityNumber)
         {
-            List<ProcessTermCollection> data = new List<ProcessTermCollection>();
+            List<ProcessTermCollection> groups = new List<ProcessTermCollection>();
             // GetData returns null for any entityType other than "Process" or "Term", so
             // enumerating it would then throw.
             foreach (ProcessTermItem item in GetData(entityType, entityNumber))
             {
-                ProcessTermCollection findHref = null;
+                ProcessTermCollection group = null;
                 if (entityType.Equals("Process"))
                 {
                     // Groups are created in order of first appearance. Because items arrive sorted
                     // by InputsOutputsOrder, the headings follow that order, and each group keeps
                     // the sorted item order.
-                    findHref = data.FirstOrDefault(g => g.Title == item.InputsOutputs);
+                    group = groups.FirstOrDefault(g => g.Title == item.InputsOutputs);
                 } else if (entityType.Equals("Term"))
                 {
-                    findHref = data.FirstOrDefault(g => g.Title == item.UsedIn);
+                    group = groups.FirstOrDefault(g => g.Title == item.UsedIn);
                 }
-                if (findHref == null)
+                if (group == null)
                 {
                     if (entityType.Equals("Process"))
                     {
-                        findHref = new ProcessTermCollection(item.InputsOutputs);
+                        group = new ProcessTermCollection(item.InputsOutputs);
                     } else if (entityType.Equals("Term"))
                     {
-                        findHref = new ProcessTermCollection(item.UsedIn);
+                        group = new ProcessTermCollection(item.UsedIn);
                     }
-                    findHref.Add(item);
-                    data.Add(findHref);
+                    group.Add(item);
+                    groups.Add(group);
                 }
                 else
                 {
-                    findHref.Add(item);
+                    group.Add(item);
                 }
             }
-            return data;
+            return groups;
         }
 
         /// <summary>

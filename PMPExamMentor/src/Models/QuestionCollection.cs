@@ -172,26 +172,26 @@ namespace PMP_Exam_Mentor.Models
         {
             // The collection of questions
             List<QuestionItem> collection = new List<QuestionItem>();
-            List<QuestionItem> tempList = GetAllQuestionsOfEntity(entityType);
+            List<QuestionItem> entityQuestions = GetAllQuestionsOfEntity(entityType);
             // Stop Repeating
-            List<string> sRepeatIDs = new List<string>();
+            List<string> takenRepeatIDs = new List<string>();
             // Get the random numbers
             Random random = new Random();
             // Draws at random until the set holds count distinct items, or no item is left that
             // may be taken; a picked item is skipped when it is already in the set or when its
             // RepeatID matches one taken earlier.
-            while (collection.Count < count && tempList.Any(item => !collection.Contains(item) && !sRepeatIDs.Contains(item.RepeatID)))
+            while (collection.Count < count && entityQuestions.Any(item => !collection.Contains(item) && !takenRepeatIDs.Contains(item.RepeatID)))
             {
-                int index = random.Next(0, tempList.Count);
+                int index = random.Next(0, entityQuestions.Count);
                 // The random item
-                var item = tempList.ElementAt(index);
+                var item = entityQuestions.ElementAt(index);
                 // Only non-empty RepeatIDs are recorded, so items with a null or empty RepeatID
                 // are never blocked by the RepeatID check, only by the duplicate check.
-                if (!collection.Contains(item) && !sRepeatIDs.Contains(item.RepeatID))
+                if (!collection.Contains(item) && !takenRepeatIDs.Contains(item.RepeatID))
                 {
                     if (!string.IsNullOrEmpty(item.RepeatID))
                     {
-                        sRepeatIDs.Add(item.RepeatID);
+                        takenRepeatIDs.Add(item.RepeatID);
                     }
                     // Add to list
                     collection.Add(item);
@@ -224,7 +224,7 @@ namespace PMP_Exam_Mentor.Models
             // Shuffle all questions
             collection = ShuffleQuestions(collection);
             // Take a number of question
-            return collection.Take<QuestionItem>(count).ToList();
+            return collection.Take(count).ToList();
         }
 
         /// <summary>

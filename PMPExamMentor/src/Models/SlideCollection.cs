@@ -24,7 +24,7 @@ namespace PMP_Exam_Mentor.Models
 		{
             // Returns a new sorted list; this collection's own order is left unchanged. Equal keys
             // keep load order.
-            return this.OrderBy(order => order.ProcessID).ThenBy(order => order.SlideNumber).ToList();
+            return this.OrderBy(slide => slide.ProcessID).ThenBy(slide => slide.SlideNumber).ToList();
 		}
 	}
 }
