@@ -356,21 +356,21 @@ namespace PMP_Exam_Mentor.Pages
             if (sender is Label)
             {
                 var optionButtonList = options.Children.OfType<Button>().ToList();
-                var optionLabel = (sender as Label).Text;
+                var optionText = (sender as Label).Text;
 
-                if (optionLabel.Equals(questions[currentQuestionIndex].OptionA))
+                if (optionText.Equals(questions[currentQuestionIndex].OptionA))
                 {
                     return optionButtonList[0].Text;
                 }
-                else if (optionLabel.Equals(questions[currentQuestionIndex].OptionB))
+                else if (optionText.Equals(questions[currentQuestionIndex].OptionB))
                 {
                     return optionButtonList[1].Text;
                 }
-                else if (optionLabel.Equals(questions[currentQuestionIndex].OptionC))
+                else if (optionText.Equals(questions[currentQuestionIndex].OptionC))
                 {
                     return optionButtonList[2].Text;
                 }
-                else if (optionLabel.Equals(questions[currentQuestionIndex].OptionD))
+                else if (optionText.Equals(questions[currentQuestionIndex].OptionD))
                 {
                     return optionButtonList[3].Text;
                 }
